@@ -6,6 +6,7 @@ public partial class ModuleConfigAttribute : Attribute
 { 
   public string Config;
   public int count;
+  public ModuleConfigAttribute(int count, string Config) { this.count = count; this.Config = Config; }
 }
 
 namespace OPR_practice
@@ -18,6 +19,7 @@ public static double RightBound;
 public static double eps;
 public static Int32 Index;
 public static Boolean IsInitialized;
+public static DoubleArray mass;
 public static void Main()
 {
 InitModule();
@@ -122,6 +124,7 @@ public static void Run()
 }
 public sealed partial class DoubleArray : System.Collections.IEnumerable, IEnumerable<double>
 {
+  public double[] NullBasedArray;
   // Конструктор.
   public DoubleArray()
   {
