@@ -60,7 +60,7 @@ return approximation_Result;
 // Объявление функции.
 public static void secant(double a, double b, double eps)
 {
-Int32 k = new Int32();
+Int32 k = 0;
 double x0 = approximation(a, b);
 double x = 0.0;
 double x_prev;
