@@ -140,10 +140,10 @@ public sealed partial class DoubleArray : System.Collections.IEnumerable, IEnume
   [System.Runtime.CompilerServices.IndexerName("index")]
   internal double this[Int32 apos] { 
     get {
-      return NullBasedArray[apos - 0];
+      return NullBasedArray[apos];
     }
     set {
-      NullBasedArray[apos - 0] = value;
+      NullBasedArray[apos] = value;
     }
   }
 
