@@ -32,7 +32,7 @@ public static void DoNothing()
 // Объявление функции.
 public static double Objective(double x)
 {
-x = 4.0*x + System.Math.Exp(x);
+x = 4.0*x + Math.Exp(x);
 return x;
 }
 // Объявление функции.
@@ -122,7 +122,7 @@ public static void Run()
 }
 }
 }
-public sealed partial class DoubleArray : System.Collections.IEnumerable, IEnumerable<double>
+public sealed partial class DoubleArray : IEnumerable, IEnumerable<double>
 {
   public double[] NullBasedArray;
   // Конструктор.
