@@ -25,7 +25,8 @@ public static void Main()
 InitModule();
 // mass must exist before Run, because secant writes into it.
 EnsureMass();
-Run();            PABCSystem.PABCSystem.__FinalizeModule__();
+Run();
+PABCSystem.PABCSystem.__FinalizeModule__();
 }
 public static void DoNothing()
 {}
